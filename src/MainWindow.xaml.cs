@@ -96,7 +96,7 @@ namespace TK_Tutors
                 ResourceDictionary dictionary = new ResourceDictionary();
 
                 string line;
-                StreamReader file = new StreamReader(myresPath); while ((line = file.ReadLine()) != null)
+                using (StreamReader file = new StreamReader(myresPath)) while ((line = file.ReadLine()) != null)
                 {
                     // Splits at the first comma only, so a value may itself contain commas:
                     // "12,a,b" gives key "12" and value "a,b".
@@ -116,7 +116,6 @@ namespace TK_Tutors
                     // Add throws on a duplicate key, so each key may appear only once per file.
                     dictionary.Add(key, value);
                 }
-                file.Close();
 
                 // Each call merges one more dictionary and earlier ones are not removed. Choosing
                 // a language again after Back adds another set, and where keys repeat the most
